@@ -42,7 +42,8 @@ namespace Taldavan.Forms
                 case "UvodForm":
                     form = new UvodForm();
                     // Closing one of the main forms for any reason other than None ends the whole
-                    // application. Forms without this handler can be closed on their own.
+                    // application, unless a dialog ended with DialogResult OK (Mono reports
+                    // UserClosing there). Forms without this handler can be closed on their own.
                     form.FormClosed += new FormClosedEventHandler(form_FormClosed);
                     form.Text = "Anglicky aktivně  - Business";
                     break;
@@ -112,7 +113,7 @@ namespace Taldavan.Forms
 
         private void form_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (e.CloseReason != CloseReason.None)
+            if (e.CloseReason != CloseReason.None && ((Form)sender).DialogResult != DialogResult.OK)
             {
                 Application.Exit();
             }

@@ -10,8 +10,6 @@ using Taldavan.DataMapper;
 using Taldavan.Forms.Vystupy;
 using Taldavan.Forms.Vystupy.CD;
 using Taldavan.Forms.Prihlaseni;
-using Taldavan.Forms.Vystupy.Opakuj;
-using Taldavan.Forms.Vystupy.Napiste;
 using System.Drawing.PieChart;
 using System.Diagnostics;
 
