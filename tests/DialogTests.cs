@@ -61,6 +61,17 @@ namespace Taldavan.Tests
         }
 
         [Test]
+        public void ClosingTheWordTableGivesTheLessonMenuBack()
+        {
+            NastavUceniFormZaloha menu = Instalace.Prihlas("Karel");
+            Instalace.Odpovez<TabulkaForm>(f => ((Button)Instalace.Pole(f, "Zavrit")).PerformClick());
+
+            new TabulkaForm().ShowDialog(menu);
+
+            Assert.That(menu.Enabled, Is.True);
+        }
+
+        [Test]
         public void SettingsAreSavedIntoTheLearner()
         {
             NastavUceniFormZaloha menu = Instalace.Prihlas("Karel");

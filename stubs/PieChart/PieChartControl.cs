@@ -130,8 +130,18 @@ namespace System.Drawing.PieChart
             {
                 m_slice = slice;
                 string text = slice >= 0 && ToolTips != null && slice < ToolTips.Length ? ToolTips[slice] : null;
-                m_toolTip.SetToolTip(this, text);
+                if (text != null)
+                    m_toolTip.Show(text, this, e.X + 12, e.Y + 12, m_toolTip.AutoPopDelay);
+                else
+                    m_toolTip.Hide(this);
             }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            m_slice = -1;
+            m_toolTip.Hide(this);
         }
     }
 }

@@ -234,9 +234,13 @@ namespace Taldavan.Forms.Prihlaseni
             }
         }
 
+        /// <summary>
+        /// Closing the dialog ends the program through FormFactory's FormClosed handler; under Mono
+        /// an Application.Exit inside the dialog would end only the dialog's own message loop.
+        /// </summary>
         private void Konec_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            Close();
         }
         #endregion
 

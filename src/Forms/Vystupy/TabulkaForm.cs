@@ -292,11 +292,13 @@ namespace Taldavan.Forms.Vystupy
 
 
 		/// <summary>
-		/// Hides the form instead of closing it, so the instance and its grid stay alive.
+		/// Hides the form instead of closing it, so the instance and its grid stay alive. Setting
+		/// DialogResult ends the dialog, which under Mono a Hide alone leaves with its owner disabled.
 		/// </summary>
 		private void Zavrit_Click(object sender, System.EventArgs e)
 		{
 			Hide();
+			DialogResult = DialogResult.Cancel;
 		}
         #endregion
     }
