@@ -92,6 +92,7 @@ namespace Taldavan.Forms.Vystupy
         {
             CdForm form = (CdForm)FormFactory.GetInstance().GetForm("CdForm");
             form.Init(m_lekce);
+            form.Path = null;
             if (form.ShowDialog() != DialogResult.OK || form.Path == null)
                 return;
 
