@@ -84,6 +84,21 @@ namespace Taldavan.Tests
                 Assert.That(text, Does.Contain(s));
         }
 
+        [Test]
+        public void ReusedDialogClosedByItsWindowWritesNothing()
+        {
+            string soubor = Path.Combine(Instalace.Root, "zavreno.rtf");
+            OutputManager m = new OutputManager(new ArrayList { Lekce("Schůzka", Slovo("meeting", "schůzka", 0, 0)) }, true);
+            Instalace.Odpovez<TiskForm>(f => { f.Soubor = soubor; f.DialogResult = DialogResult.OK; });
+            m.ShowPrint();
+            File.Delete(soubor);
+            Instalace.Odpovez<TiskForm>(f => f.Close());
+
+            m.ShowPrint();
+
+            Assert.That(File.Exists(soubor), Is.False);
+        }
+
         [TestCase(ZkouseniForm.TypCviceni.UcimSeSlovickaObcasNejdou, "obcas")]
         [TestCase(ZkouseniForm.TypCviceni.UcimSeSlovickaPoradNejdou, "porad nikdy")]
         public void DrillGoesOnWithTheWordsStillInItsBand(ZkouseniForm.TypCviceni typ, string zbyva)

@@ -63,8 +63,6 @@ namespace Taldavan.ControlClass
 
             NastavUceniFormZaloha form = (NastavUceniFormZaloha)formFactory.GetForm("VyberLekciForm");
 
-            // Mono keeps the DialogResult of the dialog's last showing, where .NET resets it.
-            formFactory.GetForm("PrihlaseniForm").DialogResult = System.Windows.Forms.DialogResult.None;
             if (formFactory.GetForm("PrihlaseniForm").ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 IntLogin();

@@ -35,6 +35,10 @@ namespace Taldavan.Forms
 
             Form form = (Form)m_forms[FormName];
 
+            // Mono keeps a dialog's last DialogResult, where .NET's ShowDialog resets it: a reused dialog
+            // closed by its window's button would answer OK again.
+            if (form != null)
+                form.DialogResult = DialogResult.None;
             if (form != null) return form;
 
             switch (FormName)
