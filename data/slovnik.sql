@@ -21,7 +21,7 @@ INSERT INTO slovicka (idlekce, adresar, poradi, ang, zvukang, ces, zvukces, skup
  (8, '8', 805, 'message', 'a805', 'vzkaz', 'c805', 0),
  (8, '8', 806, 'busy', 'a806', 'obsazeno', 'c806', 0);
 
--- An example sentence belongs to the word whose poradi its slovicko_id holds.
+-- An example sentence belongs to the word whose id its slovicko_id holds.
 INSERT INTO priklad (slovicko_id, ang, ces, adresar, zvukang, zvukces) VALUES
- (701, 'The meeting starts at nine.', 'Schůzka začíná v devět.', '7', 'pa701', 'pc701'),
- (805, 'Can I leave a message?', 'Mohu nechat vzkaz?', '8', 'pa805', 'pc805');
+ (1, 'The meeting starts at nine.', 'Schůzka začíná v devět.', '7', 'pa701', 'pc701'),
+ (11, 'Can I leave a message?', 'Mohu nechat vzkaz?', '8', 'pa805', 'pc805');

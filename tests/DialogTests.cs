@@ -61,6 +61,18 @@ namespace Taldavan.Tests
         }
 
         [Test]
+        public void CancelledLessonChoiceGivesNoWords()
+        {
+            NastavUceniFormZaloha menu = Instalace.Prihlas("Karel");
+            Instalace.Odpovez<VyberSlovickaLekceForm>(f => f.Close());
+
+            object vybrane = typeof(NastavUceniFormZaloha).GetMethod("VyberLekci", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(menu, new object[] { Lekce(), new ArrayList { Slovo(8, "a"), Slovo(7, "b") }, true });
+
+            Assert.That(vybrane, Is.Empty);
+        }
+
+        [Test]
         public void ClosingTheWordTableGivesTheLessonMenuBack()
         {
             NastavUceniFormZaloha menu = Instalace.Prihlas("Karel");

@@ -63,11 +63,40 @@ namespace Taldavan.Tests
 
             new OutputManager(new ArrayList { Lekce("Schůzka", w), Lekce("Telefonování", w, w) }, true).ShowCd();
 
-            // Each word: two sounds and two pauses (pauza2.wav, 2 s of 16-bit mono at 22050 Hz).
-            long pauzy = 2 * 2 * 22050 * 2;
-            Assert.That(new FileInfo(Path.Combine(slozka, "Schůzka.wav")).Length, Is.GreaterThan(pauzy));
-            Assert.That(new FileInfo(Path.Combine(slozka, "Telefonování.wav")).Length, Is.GreaterThan(2 * pauzy));
+            // Each word: two sounds of 0.5 s and two pauses of the slider's 1 s (pauza1.wav), in
+            // 16-bit mono at 22050 Hz.
+            long sekunda = 22050 * 2;
+            Assert.That(new FileInfo(Path.Combine(slozka, "Schůzka.wav")).Length, Is.InRange(3 * sekunda, 4 * sekunda));
+            Assert.That(new FileInfo(Path.Combine(slozka, "Telefonování.wav")).Length, Is.InRange(6 * sekunda, 8 * sekunda));
             Assert.That(File.Exists(Path.Combine(slozka, "slovicka.rtf")));
+        }
+
+        [Test]
+        public void CancelledFolderChoiceKeepsTheCdDialogOpen()
+        {
+            bool otevreny = false;
+            Instalace.Odpovez<CdForm>(f =>
+            {
+                Timer t = new Timer();
+                t.Interval = 50;
+                t.Tick += delegate
+                {
+                    foreach (Form d in new ArrayList(Application.OpenForms))
+                        if (d != f && d.Modal && d.Visible)
+                        {
+                            t.Stop();
+                            d.Close();
+                        }
+                };
+                t.Start();
+                ((Button)Instalace.Pole(f, "Vypal")).PerformClick();
+                otevreny = f.DialogResult == DialogResult.None;
+                f.Close();
+            });
+
+            new OutputManager(new ArrayList { Lekce("Schůzka", Slovo("meeting", "schůzka", 0, 0)) }, false).ShowCd();
+
+            Assert.That(otevreny, Is.True);
         }
 
         [Test]

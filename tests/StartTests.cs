@@ -17,6 +17,14 @@ namespace Taldavan.Tests
         }
 
         [Test]
+        public void ValueIsWrittenUnderAKeyNotYetThere()
+        {
+            new Registr(@"SOFTWARE\Taldavan\Zkouska").writeToReg("ano", "hodnota");
+
+            Assert.That(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Taldavan\Zkouska").GetValue("hodnota"), Is.EqualTo("ano"));
+        }
+
+        [Test]
         public void DialogEndedWithOkLeavesTheProgramRunning()
         {
             Form hlavni = new Form();

@@ -48,6 +48,7 @@ namespace Taldavan.ControlClass
         }
 
         int m_indexAktualni; //reprezentuje index v kolekci slovicek
+        bool m_prosel; //vsechna slovicka uz probehla
         public int IndexAktualni
         {
             get{ return m_indexAktualni;}
@@ -60,19 +61,19 @@ namespace Taldavan.ControlClass
 
         /// <summary>
         /// Draws words at random from m_words until it is empty, then swaps in the new list; an
-        /// empty list throws on the first draw because the loop body runs before the count check.
+        /// empty list stays empty.
         /// </summary>
         public void MixWords() //promixuje podle indexu
         {
             Random rand = new Random();
             List<WordEW> m_newList = new List<WordEW>();
-            do
+            while (m_words.Count > 0)
             {
                 WordEW word = m_words[rand.Next(0,m_words.Count)];
                 m_newList.Add(word);
                 m_words.Remove(word);
 
-            } while (m_words.Count > 0);
+            }
             m_words = m_newList;
         }
 
@@ -80,9 +81,9 @@ namespace Taldavan.ControlClass
         public IList GetNeproselSLovicka()
         {
             ArrayList temp = new ArrayList();
-            // Stops one short of the end, so the last word is never included; when the index is
-            // already on the last word the result is empty.
-            for (int i = IndexAktualni; i < CelkovyPocetZkouseni - 1; i++)
+            // From the current word to the last one; once DalsiSlovicko has gone past the last
+            // word the result is empty.
+            for (int i = IndexAktualni; i < CelkovyPocetZkouseni && !m_prosel; i++)
             {
                 temp.Add(m_words[i]);
             }
@@ -96,6 +97,7 @@ namespace Taldavan.ControlClass
         public WordEW JidNaZacatek()
         {
             m_indexAktualni = 0;
+            m_prosel = false;
 
             if (Progress != null)
             {
@@ -114,6 +116,7 @@ namespace Taldavan.ControlClass
             if (m_indexAktualni >= CelkovyPocetZkouseni)
             {
                 m_indexAktualni = CelkovyPocetZkouseni - 1;
+                m_prosel = true;
                 if (Progress != null)
                 {
                     Progress(this, new ProgresEventArgs(m_indexAktualni + 1, CelkovyPocetZkouseni));

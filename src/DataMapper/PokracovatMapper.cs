@@ -12,8 +12,8 @@ namespace Taldavan.DataMapper
 	/// </summary>
 	public class PokracovatMapper : AbstractMapper
 	{
-		private const string m_selectOpakovatStatement = "SELECT * INTO pokracovat_{0} WHERE opakuj=YES";
-		private const string m_selectDlouhoNevidelStatement = "SELECT * INTO pokracovat_{0} WHERE dlouho_nevidel=YES";
+		private const string m_selectOpakovatStatement = "SELECT * FROM pokracovat_{0} WHERE opakuj=YES";
+		private const string m_selectDlouhoNevidelStatement = "SELECT * FROM pokracovat_{0} WHERE dlouho_nevidel=YES";
 		private const string m_insertStatement = "INSERT INTO pokracovat_{0} (slovicka_id,opakuj,dlouho_nevidel) VALUES ({1},{2},{3})";
 		private const string m_updateStatement = "UPDATE pokracovat_{0} SET slovicka_id={1}, {2}={3} WHERE slovicka_id={4}";
 		private const string m_updateClearOpakujStatement = "UPDATE pokracovat_{0} SET opakuj=NO";
@@ -104,7 +104,8 @@ namespace Taldavan.DataMapper
 
 		/// <summary>
 		/// Run once per learner before any Update or Clear call. It creates the table and then
-		/// inserts one row per existing word with both flags false.
+		/// inserts one row per existing word with both flags false. Insert formats the table name
+		/// from ApplicationSetting.User, so the learner is made current first.
 		/// </summary>
 		public void CreateTableAndFillAllDate(Uzivatel User)
 		{
@@ -114,6 +115,7 @@ namespace Taldavan.DataMapper
 			ArrayList Words;
 			WordEWMapper wordEWmapper = (WordEWMapper)MapperFactory.GetMapper("WordEWMapper");
 			Words = (ArrayList)wordEWmapper.FindAll();
+			m_appSett.User = User;
 			Pokracovat pok;
 			foreach(WordEW w in Words)
 			{

@@ -45,9 +45,8 @@ namespace Taldavan.DataMapper
 
         public IList FindPriklady(Int32 id_slovicka)
         {
-            // string.Format has no {0} placeholder here, so the id is not inserted and the query
-            // keeps its "?" marker.
-            string query = string.Format(PrikladMapper.m_findIdSlovicka, 
+            // The "?" is replaced by the word id, as AbstarctFindId does it.
+            string query = PrikladMapper.m_findIdSlovicka.Replace("?",
                 id_slovicka.ToString());
             return AbstractFindWhere(query);
         }

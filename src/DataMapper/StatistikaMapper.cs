@@ -96,11 +96,10 @@ namespace Taldavan.DataMapper
         {           
             string sqldatum, statement;
 
-            // The date written is always today, not statistika.Datum, so updating an older record
-            // moves it to today.
-            sqldatum = "#" + System.DateTime.Today.Month + "/"
-                + System.DateTime.Today.Day + "/"
-                + System.DateTime.Today.Year + "#";
+            // The record keeps its own date, so a session that spans midnight stays on its day.
+            sqldatum = "#" + statistika.Datum.Month + "/"
+                + statistika.Datum.Day + "/"
+                + statistika.Datum.Year + "#";
 
             // Without a user there is no table name, so the update is silently skipped.
             if (m_appSett.User == null)
@@ -121,7 +120,7 @@ namespace Taldavan.DataMapper
         {
             string sqlst, sqldatum;
 
-            // Unlike Update, the insert uses the record's own Datum, which defaults to today.
+            // Like Update, the insert uses the record's own Datum, which defaults to today.
             sqldatum = "#" + statistika.Datum.Month + "/"
                 + statistika.Datum.Day + "/"
                 + statistika.Datum.Year + "#";

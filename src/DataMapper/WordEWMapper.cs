@@ -137,9 +137,9 @@ namespace Taldavan.DataMapper
 				temUspesnost.SlovickoID = obj.Id;
 			}
 			
-			// The example cache is looked up with obj.Poradi. A word with no entry keeps whatever
+			// The example cache is keyed by word id. A word with no entry keeps whatever
 			// Priklad the WordEW constructor gives it.
-			ArrayList temLst= (ArrayList) m_prikladAll[obj.Poradi];
+			ArrayList temLst= (ArrayList) m_prikladAll[obj.Id];
 			if(temLst != null)
 				obj.Priklad = temLst;
 

@@ -865,9 +865,11 @@ namespace Taldavan.Forms
 			TabulkaForm TF = new TabulkaForm();
 			TF.Init(m_sortedWords);
 			TF.ShowDialog(this);
+			TF.Dispose();
 			// Recounts after the table dialog closes, because editing words there can move them
-			// between categories.
+			// between categories, and gives the pie the new counts.
 			SetPocet();
+			SetValues();
 
 		}
 
@@ -1040,8 +1042,8 @@ namespace Taldavan.Forms
 					if(p < w.Count)
 					{
 						// Moves the cut so a word group (nonzero Skupina) is not split. With p =
-						// 20, indices 19–22 in one group and index 23 in another, p steps to 22
-						// and then becomes 23, so 23 words are kept.
+						// 20, indices 19–22 in one group and index 23 in another, p steps to 23,
+						// so 23 words are kept, also when index 22 is the last word.
 						if(((WordEW)w[p-1]).Skupina != 0)
 						{
 							WordEW slovicko_posledni = (WordEW)w[p-1];
@@ -1051,11 +1053,10 @@ namespace Taldavan.Forms
 								WordEW s = (WordEW)w[i];
 								if(skupina_posledni == s.Skupina)
 								{
-									p = i;
+									p = i + 1;
 								}
 								else
 								{
-									p = p + 1;
 									// Setting i past the end stops the loop after the first word
 									// from a different group.
 									i = w.Count;
@@ -1142,8 +1143,8 @@ namespace Taldavan.Forms
 
 
 		/// <summary>
-		/// Returns Words unchanged when it is empty, and also when the dialog is cancelled. When
-		/// Init returns false, the form's own selection is returned without showing the dialog.
+		/// Returns Words unchanged when it is empty, and an empty list when the dialog is cancelled.
+		/// When Init returns false, the form's own selection is returned without showing the dialog.
 		/// </summary>
 		private ArrayList VyberLekci(ArrayList Lessons,ArrayList Words,bool MultipleSelection)
 		{
@@ -1156,6 +1157,8 @@ namespace Taldavan.Forms
 				{
 					if(form.ShowDialog(this) == DialogResult.OK)
 						Words = form.SelectedWords();
+					else
+						Words = new ArrayList();
 				}
 				else	// v prip. jedine lekce, ktera nebyla rozdelena po sedmicich muzeme vratit bez volby lekci
 				{

@@ -244,11 +244,18 @@ namespace Taldavan.Forms
 		}//MP3Player_DohralSoubor
 
 		/// <summary>
-		/// A missing recording skips the current item entirely, and no result is recorded for it.
+		/// A missing question recording skips the current item entirely, and no result is recorded
+		/// for it. A missing answer recording goes on after the pause, to the item that
+		/// ZobrazOdpoved takes next.
 		/// </summary>
 		private void MP3Player_SouborProPrehraniNeexistuje(object sender, System.EventArgs e)
 		{
 			m_timer.Stop();
+			if (m_prehravamOdpoved)
+			{
+				m_timerOtazka.Start();
+				return;
+			}//if
 			NastavDalsiSlovicko();
 			ZobrazOtazku();
 		}//SouborProPrehraniNeexistuje
@@ -528,9 +535,9 @@ namespace Taldavan.Forms
 			word.Uspesnot.KolikratSpatne	= kolikratSpatne;
 			word.Uspesnot.KolikratDobre		= kolikratDobre;
 
-			if (m_word.Uspesnot != null)
+			if (word.Uspesnot != null)
 			{
-				UspesnostMapper wordMapper = (UspesnostMapper) m_word.Uspesnot.DataMapper;
+				UspesnostMapper wordMapper = (UspesnostMapper) word.Uspesnot.DataMapper;
 				wordMapper.Update(word.Uspesnot);
 			}//if
 		}//NastavOdpovedDoDB

@@ -246,6 +246,8 @@ namespace Taldavan.Utils
                 {
                     m_SouborProPrehraniNeexistuje(this, new PlayerEvendArgs(file));
                 }
+                // The playlist goes on with the next item, as after a played file.
+                Dalsi();
             }
         }
 

@@ -60,10 +60,10 @@ namespace Taldavan.Utils
 
         public void writeToReg(string valueStr, string subValue)
         {
-            // Opens the key writable; if the key is absent, OpenSubKey returns null and SetValue
-            // throws.
-            RegistryKey reg = Registry.LocalMachine.OpenSubKey(m_regPath, true);
+            // Opens the key writable, and creates it first if it is absent.
+            RegistryKey reg = Registry.LocalMachine.CreateSubKey(m_regPath);
             reg.SetValue(subValue, valueStr);
+            reg.Close();
         }
     }
 }

@@ -56,7 +56,9 @@ namespace Taldavan.Forms.Prihlaseni {
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Each 500 ms tick toggles bold on and off, so one full blink takes one second.
+            // Each 500 ms tick toggles bold on and off, so one full blink takes one second. The
+            // replaced font is released.
+            System.Drawing.Font stary = help.Font;
             if (help.Font.Bold)
             {
                 help.Font = new System.Drawing.Font("Tahoma", 10f);
@@ -65,6 +67,7 @@ namespace Taldavan.Forms.Prihlaseni {
             {
                 help.Font = new System.Drawing.Font("Tahoma", 10f, System.Drawing.FontStyle.Bold);
             }
+            stary.Dispose();
         }
    }
 }

@@ -223,15 +223,16 @@ namespace Taldavan.Forms.Vystupy
 		{
 			DGV.Rows.Clear();
 
-			// The three images are loaded from the smajlici folder next to the executable; a
-			// missing file throws FileNotFoundException.
-			System.IO.FileStream fs = new System.IO.FileStream(Application.StartupPath+"\\smajlici\\usmev.png",System.IO.FileMode.Open);
-			System.IO.FileStream fs1 = new System.IO.FileStream(Application.StartupPath+"\\smajlici\\normal.png",System.IO.FileMode.Open);
-			System.IO.FileStream fs2 = new System.IO.FileStream(Application.StartupPath+"\\smajlici\\spatne.png",System.IO.FileMode.Open);
+			// The three images are loaded from the smajlici folder next to the executable, read
+			// only; a missing file throws FileNotFoundException. The grid gets copies, which
+			// still paint after the streams are closed.
+			System.IO.FileStream fs = new System.IO.FileStream(Application.StartupPath+"\\smajlici\\usmev.png",System.IO.FileMode.Open,System.IO.FileAccess.Read);
+			System.IO.FileStream fs1 = new System.IO.FileStream(Application.StartupPath+"\\smajlici\\normal.png",System.IO.FileMode.Open,System.IO.FileAccess.Read);
+			System.IO.FileStream fs2 = new System.IO.FileStream(Application.StartupPath+"\\smajlici\\spatne.png",System.IO.FileMode.Open,System.IO.FileAccess.Read);
 
-			Bitmap usmev = new Bitmap(fs);
-			Bitmap normal = new Bitmap(fs1);
-			Bitmap spatne = new Bitmap(fs2);
+			Bitmap usmev = new Bitmap(new Bitmap(fs));
+			Bitmap normal = new Bitmap(new Bitmap(fs1));
+			Bitmap spatne = new Bitmap(new Bitmap(fs2));
 
 			// Starts empty and is overwritten by exactly one of the three branches below, since
 			// the bands cover every int.

@@ -308,9 +308,9 @@ namespace Taldavan.Forms.Vystupy.CD {
         public void Init(System.Collections.ArrayList words)
         {
             m_words =words;
-            // Setting Value in code does not raise Scroll, so neither Pauza nor the label follows
-            // this value until the user moves the slider.
+            // Setting Value in code does not raise Scroll, so Pauza and the label are set here.
             Mezera.Value = 2;
+            Mezera_ValueChanged(Mezera, EventArgs.Empty);
         }
         public int  Pauza
         {
@@ -343,7 +343,7 @@ namespace Taldavan.Forms.Vystupy.CD {
         
         /// <summary>
         /// The target folder is asked for only on confirm. Cancelling the folder dialog returns
-        /// before Poradi and FormatVystupu are read from the radio buttons.
+        /// before Poradi and FormatVystupu are read from the radio buttons, and keeps this dialog open.
         /// </summary>
         private void Vypal_Click(object sender, System.EventArgs e)
         {
@@ -353,6 +353,7 @@ namespace Taldavan.Forms.Vystupy.CD {
             }
             else
             {
+                DialogResult = DialogResult.None;
                 return;
             }
 
