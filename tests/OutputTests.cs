@@ -72,9 +72,9 @@ namespace Taldavan.Tests
         }
 
         [Test]
-        public void CancelledFolderChoiceKeepsTheCdDialogOpen()
+        public void CancelledFolderChoiceTakesBackTheCdDialogsOk()
         {
-            bool otevreny = false;
+            bool bezOk = false;
             Instalace.Odpovez<CdForm>(f =>
             {
                 Timer t = new Timer();
@@ -90,13 +90,13 @@ namespace Taldavan.Tests
                 };
                 t.Start();
                 ((Button)Instalace.Pole(f, "Vypal")).PerformClick();
-                otevreny = f.DialogResult == DialogResult.None;
+                bezOk = f.DialogResult == DialogResult.None;
                 f.Close();
             });
 
             new OutputManager(new ArrayList { Lekce("Schůzka", Slovo("meeting", "schůzka", 0, 0)) }, false).ShowCd();
 
-            Assert.That(otevreny, Is.True);
+            Assert.That(bezOk, Is.True);
         }
 
         [Test]

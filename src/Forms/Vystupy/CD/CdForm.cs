@@ -342,8 +342,9 @@ namespace Taldavan.Forms.Vystupy.CD {
         }
         
         /// <summary>
-        /// The target folder is asked for only on confirm. Cancelling the folder dialog returns
-        /// before Poradi and FormatVystupu are read from the radio buttons, and keeps this dialog open.
+        /// The target folder is asked for only on confirm. Cancelling the folder dialog takes back
+        /// the button's OK and returns before Poradi and FormatVystupu are read from the radio
+        /// buttons.
         /// </summary>
         private void Vypal_Click(object sender, System.EventArgs e)
         {
